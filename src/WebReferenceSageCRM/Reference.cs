@@ -12,7 +12,7 @@ namespace LanteNo.WebReferenceSageCRM {
         
         public SessionHeader SessionHeaderValue;
         
-        [SoapDocumentMethodAttribute("", RequestNamespace="http://tempuri.org/type", ResponseNamespace="http://tempuri.org/type", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [SoapDocumentMethodAttribute("")]
         [return: XmlElementAttribute("result")]
         public logonresult logon(string username, string password) {
             object[] results = this.Invoke("logon", new object[] {username, password});
@@ -20,7 +20,7 @@ namespace LanteNo.WebReferenceSageCRM {
         }
         
         [SoapHeaderAttribute("SessionHeaderValue")]
-        [SoapDocumentMethodAttribute("", RequestNamespace="http://tempuri.org/type", ResponseNamespace="http://tempuri.org/type", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [SoapDocumentMethodAttribute("")]
         [return: XmlElementAttribute("result")]
         public queryidnodateresult queryidnodate(string queryString, string entityname, bool deleted) {
             object[] results = this.Invoke("queryidnodate", new object[] {queryString, entityname, deleted});
@@ -28,7 +28,7 @@ namespace LanteNo.WebReferenceSageCRM {
         }
         
         [SoapHeaderAttribute("SessionHeaderValue")]
-        [SoapDocumentMethodAttribute("", RequestNamespace="http://tempuri.org/type", ResponseNamespace="http://tempuri.org/type", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [SoapDocumentMethodAttribute("")]
         [return: XmlElementAttribute("result")]
         public queryentityresult queryentity(int id, string entityname) {
             object[] results = this.Invoke("queryentity", new object[] {id, entityname});
@@ -36,7 +36,7 @@ namespace LanteNo.WebReferenceSageCRM {
         }
         
         [SoapHeaderAttribute("SessionHeaderValue")]
-        [SoapDocumentMethodAttribute("", RequestNamespace="http://tempuri.org/type", ResponseNamespace="http://tempuri.org/type", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [SoapDocumentMethodAttribute("")]
         [return: XmlElementAttribute("result")]
         public queryrecordresult queryrecord(string fieldlist, string queryString, string entityname, string orderby) {
             object[] results = this.Invoke("queryrecord", new object[] {fieldlist, queryString, entityname, orderby});
@@ -98,33 +98,33 @@ namespace LanteNo.WebReferenceSageCRM {
         public string type;
     }
     
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class aresource : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class crmfield : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class users : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class uomfamily : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class uom : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class quoteitems : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class productfamily : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class pricinglist : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class pricing : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class orderitems : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class opportunityitem : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class notes : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class newproduct : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class email : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class currency : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class comm_link : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class address : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class quotes : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class person : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class orders : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class multiselectfield : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class opportunity : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class lead : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class company : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class communication : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class cases : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class idbase : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class crmid : ewarebase { }
-    [XmlTypeAttribute(Namespace="http://tempuri.org/type")] public partial class aresourceid : ewarebase { }
+    public partial class aresource : ewarebase { }
+    public partial class crmfield : ewarebase { }
+    public partial class users : ewarebase { }
+    public partial class uomfamily : ewarebase { }
+    public partial class uom : ewarebase { }
+    public partial class quoteitems : ewarebase { }
+    public partial class productfamily : ewarebase { }
+    public partial class pricinglist : ewarebase { }
+    public partial class pricing : ewarebase { }
+    public partial class orderitems : ewarebase { }
+    public partial class opportunityitem : ewarebase { }
+    public partial class notes : ewarebase { }
+    public partial class newproduct : ewarebase { }
+    public partial class email : ewarebase { }
+    public partial class currency : ewarebase { }
+    public partial class comm_link : ewarebase { }
+    public partial class address : ewarebase { }
+    public partial class quotes : ewarebase { }
+    public partial class person : ewarebase { }
+    public partial class orders : ewarebase { }
+    public partial class multiselectfield : ewarebase { }
+    public partial class opportunity : ewarebase { }
+    public partial class lead : ewarebase { }
+    public partial class company : ewarebase { }
+    public partial class communication : ewarebase { }
+    public partial class cases : ewarebase { }
+    public partial class idbase : ewarebase { }
+    public partial class crmid : ewarebase { }
+    public partial class aresourceid : ewarebase { }
 }
