@@ -49,7 +49,7 @@ namespace LanteNo
                     aisid[] phoneIDs = phoneids.records;
 
                     // iterate over them
-                    for (int i = 0; i < phoneIDs.Length; i++)
+                    for (int i = aIndex; i < phoneIDs.Length; i++)
                     {
                         if (aList.Count >= aRequestSize)
                         {
@@ -84,7 +84,6 @@ namespace LanteNo
                                     if (newcompanyrow != null)
                                     {
                                         aList.Add(newcompanyrow);
-                                        aIndex++;
                                         if (aList.Count >= aRequestSize)
                                         {
                                             break;
@@ -113,7 +112,6 @@ namespace LanteNo
                                     if (newpersonrow != null)
                                     {
                                         aList.Add(newpersonrow);
-                                        aIndex++;
                                         if (aList.Count >= aRequestSize)
                                         {
                                             break;
@@ -123,6 +121,7 @@ namespace LanteNo
                             }
                             
                         }
+                        aIndex = i + 1;
                     }   
                 }
                 catch (Exception e)
@@ -174,7 +173,7 @@ namespace LanteNo
                 }
                 else
                 {
-                    Result[3] = "";
+                    Result[3] = ContactFirstName;
                 }
 
                 return Result;
@@ -241,7 +240,7 @@ namespace LanteNo
             Login();
             queryidnodateresult queryresult = CRMService.queryidnodate("", "Phone", false);
 
-            int totalCount = queryresult.records.Length;
+            int totalCount = queryresult.records?.Length ?? 0;
 
             return totalCount;
         }

@@ -46,6 +46,12 @@ public class TDatasourceSageCRMTests : IDisposable
         Assert.Equal(new[] { "Identifier Phone String", "PhoneNumber Phone", "Identifier Company or Person String", "DisplayName Name" },
             mDatasource.Fields.Select(field => field.Identifier + " " + field.FieldType));
         Assert.Equal(5, mDatasource.Total);
+        mServer.Dispose();
+        using (new CRMServer(mPort, "admin", "secret", ""))
+        {
+            SetUp();
+            Assert.Equal(0, mDatasource.Total);
+        }
         Assert.Equal("Invalid settings.", Assert.Throws<ArgumentException>(() => new TDatasourceSageCRM().Setup("null", true)).Message);
     }
 
@@ -60,8 +66,9 @@ public class TDatasourceSageCRMTests : IDisposable
     public void RowsAreOnePerCompanyAndPersonOfEachNonFaxPhoneWithANumber()
     {
         SetUp();
-        Assert.Equal(new[] { "1|+44201000|1|Acme", "1|+44201000|1|Jane Doe", "2|+44202000|2|Smith", "3|+44203000|3|" },
-            mDatasource.ReadRows(1000).Select(row => string.Join("|", row)));
+        string[] rows = { "1|+44201000|1|Acme", "1|+44201000|1|Jane Doe", "2|+44202000|2|Smith", "3|+44203000|3|Max" };
+        Assert.Equal(rows, mDatasource.ReadRows(1000).Select(row => string.Join("|", row)));
+        Assert.Equal(rows, mDatasource.ReadRows(2).Select(row => string.Join("|", row)));
         Assert.False(mDatasource.Failed);
     }
 
