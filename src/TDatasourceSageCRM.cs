@@ -57,7 +57,7 @@ namespace LanteNo
                         }
 
 
-                        int phoneId = (phoneIDs[i]).id;
+                        int phoneId = phoneIDs[i].id;
 
                         queryentityresult Phonequeryresult = CRMService.queryentity(phoneId, "Phone");
                         phone phoneresult = (phone)Phonequeryresult.records;
@@ -149,16 +149,15 @@ namespace LanteNo
             try
             {
                 string PhoneID = aPhoneID.ToString();
-                string PhoneNr = aPhoneNr;
 
                 string Identifier = aIdentifier.ToString();
-                if ((Identifier == "") || (PhoneNr == ""))
+                if ((Identifier == "") || (aPhoneNr == ""))
                 {
                     return null;
                 }
                 string[] Result = new string[4];
                 Result[0] = PhoneID;
-                Result[1] = PhoneNr;
+                Result[1] = aPhoneNr;
                 Result[2] = Identifier;
                 string ContactLastName = aContactLastName.ToString();
                 string ContactFirstName = aContactFirstName.ToString();
@@ -191,18 +190,17 @@ namespace LanteNo
             try
             {
                 string PhoneID = aPhoneID.ToString();
-                string PhoneNr = aPhoneNr;
 
                 string Identifier = aIdentifier.ToString();
                 string ContactName = aContactName.ToString();
 
-                if ((Identifier == "") || (PhoneNr == ""))
+                if ((Identifier == "") || (aPhoneNr == ""))
                 {
                     return null;
                 }
                 string[] Result = new string[4];
                 Result[0] = PhoneID;
-                Result[1] = PhoneNr;
+                Result[1] = aPhoneNr;
                 Result[2] = Identifier;
                 Result[3] = ContactName;
 
@@ -240,9 +238,7 @@ namespace LanteNo
             Login();
             queryidnodateresult queryresult = CRMService.queryidnodate("", "Phone", false);
 
-            int totalCount = queryresult.records?.Length ?? 0;
-
-            return totalCount;
+            return queryresult.records?.Length ?? 0;
         }
 
         protected void Login()
